@@ -96,6 +96,7 @@ public class AdScript : MonoBehaviour
 	{
 
 		Debug.Log ("Load Menu");
+		UnityEngine.SceneManagement.SceneManager.LoadScene (NextSceneToLoad);
 	}
 
 	public void RateApp()
