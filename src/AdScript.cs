@@ -80,6 +80,7 @@ public class AdScript : MonoBehaviour
 	{
 		string id = admobID;
 
+		interstitial?.Destroy ();
 		interstitial = new InterstitialAd(id);
 
 		AdRequest request = new AdRequest.Builder().Build();
