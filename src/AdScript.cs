@@ -78,10 +78,8 @@ public class AdScript : MonoBehaviour
 
 	private void RequestInterstitialAds()
 	{
-		string id = admobID;
-
 		interstitial?.Destroy ();
-		interstitial = new InterstitialAd(id);
+		interstitial = new InterstitialAd(admobID);
 
 		AdRequest request = new AdRequest.Builder().Build();
 		interstitial.OnAdClosed += Interstitial_OnAdClosed;
